@@ -1,0 +1,14 @@
+namespace TalbeDor.Server.EF.Models;
+
+public partial class NumeratoreBiglietto
+{
+    /// <summary>
+    /// There is one ticket counter per agency and year. A null value means none has been issued
+    /// yet.
+    /// </summary>
+    public int IdAgenzia { get; set; }
+
+    public int Anno { get; set; }
+
+    public int? UltimoBiglietto { get; set; }
+}
