@@ -34,22 +34,22 @@ public class ErrorPathTests
     [Fact]
     public void SaveChanges_DeletingAParentThatStillHasChildren_IsRefused()
     {
-        int id;
+        long id;
         using (var db = new TalbeDorDbContext())
         {
-            var struttura = Filled(new Strutture { Struttura = "Refused" });
-            struttura.Localis.Add(Filled(new Locali()));
-            db.Struttures.Add(struttura);
+            var persona = new AnaAnagrafica { Nome = "Refused" };
+            persona.AnaContattis.Add(new AnaContatti { Valore = "refused@example.org" });
+            db.AnaAnagraficas.Add(persona);
             db.SaveChanges();
-            id = struttura.IdStruttura;
+            id = persona.Idanagrafica;
         }
         using (var db = new TalbeDorDbContext())
         {
-            db.Struttures.Remove(db.Struttures.Single(s => s.IdStruttura == id));
+            db.AnaAnagraficas.Remove(db.AnaAnagraficas.Single(a => a.Idanagrafica == id));
             Assert.Throws<DbUpdateException>(() => db.SaveChanges());
         }
         using (var db = new TalbeDorDbContext())
-            Assert.Single(db.Localis.Where(l => l.IdStruttura == id));
+            Assert.Single(db.AnaContattis.Where(c => c.Idanagrafica == id));
     }
 
     [Fact]

@@ -354,7 +354,7 @@ public class JobTests
         using (var db = new TalbeDorDbContext())
         {
             db.AddRange(siae.Item1, siae.Item2, siae.Item3, siae.Item4, sconto, pratica, premio,
-                new Valute { Valuta = "J11", Cambio = 1.1 }, new GenereArtistico { Categoria = "Job11" }, new MultiGenere { MultiGenere1 = "Job11", TipoGenere = "T", IncidenzaGenere = "50" },
+                new Valute { Valuta = "J11", Cambio = 1.1 }, new GenereArtistico { Categoria = "Job11" }, new MultiGenere { MultiGenere1 = "Job11", TipoGenere = "Job11", IncidenzaGenere = "50" },
                 new Contatti { Contatto = "Job11" }, new DesTel { Descrizione = "Job11" }, new CriteriBestSeat { Descrizione = "Job11" },
                 new ListiniComplementari { Codice = "Job11", Iva = 22 }, new Personalizzazioni { TestoPrestampa = "Job11", Tranche = 2 },
                 new Rassegne { Stagione = "2030", Rassegna = "Job11" }, new PrzCompetition { CompetitionCode = "Job11", WinThreshold = 0.25m });
@@ -372,6 +372,7 @@ public class JobTests
             Assert.Equal(1.1, db.Valutes.Find("J11")!.Cambio);
             Assert.Single(db.GenereArtisticos.Where(g => g.Categoria == "Job11"));
             Assert.Equal("50", db.MultiGeneres.Single(m => m.MultiGenere1 == "Job11").IncidenzaGenere);
+            Assert.Equal("Job11", db.Database.SqlQuery<string>($"SELECT [MultiGenere] AS [Value] FROM [MultiGenere] WHERE [TipoGenere] = {"Job11"}").Single());
             Assert.Single(db.Contattis.Where(c => c.Contatto == "Job11"));
             Assert.Single(db.DesTels.Where(d => d.Descrizione == "Job11"));
             Assert.Single(db.CriteriBestSeats.Where(c => c.Descrizione == "Job11"));
