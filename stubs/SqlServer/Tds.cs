@@ -47,7 +47,6 @@ sealed class TdsSession(TcpClient client, string postgres)
                         case 0x01: Execute(Encoding.Unicode.GetString(data, SkipHeaders(data), data.Length - SkipHeaders(data)), []); break;
                         case 0x03: Rpc(new BinaryReader(new MemoryStream(data))); break;
                         case 0x0E: TransactionManager(new BinaryReader(new MemoryStream(data))); break;
-                        case 0x06: Done(0x20, 0); break;
                     }
                     Flush();
                 }
@@ -144,9 +143,7 @@ sealed class TdsSession(TcpClient client, string postgres)
                 {
                     (_, 0) => (null, type == 0x68 ? NpgsqlDbType.Boolean : type == 0x6D ? NpgsqlDbType.Double : NpgsqlDbType.Bigint),
                     (0x68, _) => (r.ReadByte() != 0, NpgsqlDbType.Boolean),
-                    (0x6D, 4) => (r.ReadSingle(), NpgsqlDbType.Real),
                     (0x6D, _) => (r.ReadDouble(), NpgsqlDbType.Double),
-                    (_, 1) => ((short)r.ReadByte(), NpgsqlDbType.Smallint),
                     (_, 2) => (r.ReadInt16(), NpgsqlDbType.Smallint),
                     (_, 4) => (r.ReadInt32(), NpgsqlDbType.Integer),
                     _ => (r.ReadInt64(), NpgsqlDbType.Bigint),
@@ -313,7 +310,6 @@ sealed class TdsSession(TcpClient client, string postgres)
                 "smallint" => ('I', 2),
                 "boolean" => ('B', 1),
                 "double precision" => ('F', 8),
-                "real" => ('F', 4),
                 _ when name.StartsWith("numeric") => ('D', numeric.Success ? int.Parse(numeric.Groups[1].Value) : 10),
                 _ when name.StartsWith("timestamp") => ('T', 7),
                 _ => ('S', 0),
@@ -361,11 +357,8 @@ sealed class TdsSession(TcpClient client, string postgres)
                 w.Write((bool)value);
                 break;
             case 'F':
-                w.Write((byte)scale);
-                if (scale == 4)
-                    w.Write(Convert.ToSingle(value));
-                else
-                    w.Write(Convert.ToDouble(value));
+                w.Write((byte)8);
+                w.Write((double)value);
                 break;
             case 'D':
                 var bits = decimal.GetBits(decimal.Round((decimal)value, scale));
