@@ -28,6 +28,8 @@ public static class StandIn
     /// <summary>
     /// Drops and creates the stand-in's own PostgreSQL database, so each start is an empty server,
     /// then serves TDS on 127.0.0.1 in the background. Port 0 takes a free port; returns the port.
+    /// The database is dropped again when the process exits normally, so test runs, each on a free
+    /// port, leave none behind; a stand-in killed by a signal leaves its own to its next start.
     /// </summary>
     public static int Start(int port, string postgres)
     {
@@ -35,12 +37,15 @@ public static class StandIn
         listener.Start();
         port = ((IPEndPoint)listener.LocalEndpoint).Port;
         var database = $"sqlserver_standin_{port}";
-        using (var admin = new NpgsqlConnection(postgres))
+        void Admin(params string[] statements)
         {
+            using var admin = new NpgsqlConnection(postgres);
             admin.Open();
-            new NpgsqlCommand($"DROP DATABASE IF EXISTS {database} WITH (FORCE)", admin).ExecuteNonQuery();
-            new NpgsqlCommand($"CREATE DATABASE {database}", admin).ExecuteNonQuery();
+            foreach (var statement in statements)
+                new NpgsqlCommand(statement, admin).ExecuteNonQuery();
         }
+        Admin($"DROP DATABASE IF EXISTS {database} WITH (FORCE)", $"CREATE DATABASE {database}");
+        AppDomain.CurrentDomain.ProcessExit += (_, _) => Admin($"DROP DATABASE IF EXISTS {database} WITH (FORCE)");
         var target = new NpgsqlConnectionStringBuilder(postgres) { Database = database }.ConnectionString;
         Task.Run(async () =>
         {
