@@ -16,8 +16,8 @@ public class CertificatiAgenzium
     public string? RiservatoTipo { get; set; }
 
     /// <summary>
-    /// The property is declared nullable but set to null!, so code can still meet null here when
-    /// the navigation is not loaded.
+    /// The property is declared nullable, so code can meet null here when the navigation is not
+    /// loaded.
     /// </summary>
-    public virtual Agenzie? IdAgenziaNavigation { get; set; } = null!;
+    public virtual Agenzie? IdAgenziaNavigation { get; set; }
 }

@@ -44,5 +44,5 @@ public class EvcPostiEvento
     public int PesoFila { get; set; }
     public int PesoPosto { get; set; }
 
-    public virtual EvcBlocchi? EvcBlocchi { get; set; } = null!;
+    public virtual EvcBlocchi? EvcBlocchi { get; set; }
 }
